@@ -460,6 +460,9 @@ namespace Net2ExpoClient
                 }
                 if (Settings.Default.WindowTop >= 0)
                 {
+                    // Mono centres a CenterScreen window after Load, so a restored position needs
+                    // Manual. Top and left are saved together.
+                    StartPosition = FormStartPosition.Manual;
                     Top = Settings.Default.WindowTop;
                 }
                 if (Settings.Default.WindowLeft >= 0)

@@ -16,57 +16,62 @@ namespace Net2ExpoClient.Resources
             }
         }
 
-        internal static string applicationStarted { get { return ResourceManager.GetString("applicationStarted"); } }
-        internal static string file { get { return ResourceManager.GetString("file"); } }
-        internal static string exit { get { return ResourceManager.GetString("exit"); } }
-        internal static string edit { get { return ResourceManager.GetString("edit"); } }
-        internal static string serverConnection { get { return ResourceManager.GetString("serverConnection"); } }
-        internal static string reinitialize { get { return ResourceManager.GetString("reinitialize"); } }
-        internal static string mode { get { return ResourceManager.GetString("mode"); } }
-        internal static string print { get { return ResourceManager.GetString("print"); } }
-        internal static string email { get { return ResourceManager.GetString("email"); } }
-        internal static string clipboard { get { return ResourceManager.GetString("clipboard"); } }
-        internal static string language { get { return ResourceManager.GetString("language"); } }
-        internal static string english { get { return ResourceManager.GetString("english"); } }
-        internal static string dutch { get { return ResourceManager.GetString("dutch"); } }
-        internal static string buttonFont { get { return ResourceManager.GetString("buttonFont"); } }
-        internal static string view { get { return ResourceManager.GetString("view"); } }
-        internal static string recentMessages { get { return ResourceManager.GetString("recentMessages"); } }
-        internal static string about { get { return ResourceManager.GetString("about"); } }
-        internal static string errorMessage { get { return ResourceManager.GetString("errorMessage"); } }
-        internal static string applicationInitialized { get { return ResourceManager.GetString("applicationInitialized"); } }
-        internal static string connectionUp { get { return ResourceManager.GetString("connectionUp"); } }
-        internal static string connectionDown { get { return ResourceManager.GetString("connectionDown"); } }
-        internal static string pinToClipboard { get { return ResourceManager.GetString("pinToClipboard"); } }
-        internal static string qrToClipboard { get { return ResourceManager.GetString("qrToClipboard"); } }
-        internal static string invalidClipboardContent { get { return ResourceManager.GetString("invalidClipboardContent"); } }
-        internal static string codePrintRequested { get { return ResourceManager.GetString("codePrintRequested"); } }
-        internal static string codeEmailRequested { get { return ResourceManager.GetString("codeEmailRequested"); } }
-        internal static string codeClipboardRequested { get { return ResourceManager.GetString("codeClipboardRequested"); } }
-        internal static string printXSCode { get { return ResourceManager.GetString("printXSCode"); } }
-        internal static string emailXSCode { get { return ResourceManager.GetString("emailXSCode"); } }
-        internal static string fetchXSCode { get { return ResourceManager.GetString("fetchXSCode"); } }
-        internal static string printingFailed { get { return ResourceManager.GetString("printingFailed"); } }
-        internal static string emailFailed { get { return ResourceManager.GetString("emailFailed"); } }
-        internal static string ok { get { return ResourceManager.GetString("ok"); } }
-        internal static string cancel { get { return ResourceManager.GetString("cancel"); } }
-        internal static string close { get { return ResourceManager.GetString("close"); } }
-        internal static string refresh { get { return ResourceManager.GetString("refresh"); } }
-        internal static string clear { get { return ResourceManager.GetString("clear"); } }
-        internal static string serverAddress { get { return ResourceManager.GetString("serverAddress"); } }
-        internal static string serverPort { get { return ResourceManager.GetString("serverPort"); } }
-        internal static string serverSecret { get { return ResourceManager.GetString("serverSecret"); } }
-        internal static string accessCode { get { return ResourceManager.GetString("accessCode"); } }
-        internal static string emailAddress { get { return ResourceManager.GetString("emailAddress"); } }
-        internal static string accessLevel { get { return ResourceManager.GetString("accessLevel"); } }
-        internal static string validityDuration { get { return ResourceManager.GetString("validityDuration"); } }
-        internal static string startDate { get { return ResourceManager.GetString("startDate"); } }
-        internal static string endDate { get { return ResourceManager.GetString("endDate"); } }
-        internal static string tipEmailAddress { get { return ResourceManager.GetString("tipEmailAddress"); } }
-        internal static string tipAccessLevel { get { return ResourceManager.GetString("tipAccessLevel"); } }
-        internal static string tipValidityDuration { get { return ResourceManager.GetString("tipValidityDuration"); } }
-        internal static string tipStartDate { get { return ResourceManager.GetString("tipStartDate"); } }
-        internal static string tipEndDate { get { return ResourceManager.GetString("tipEndDate"); } }
-        internal static string version { get { return ResourceManager.GetString("version"); } }
+        private static string Get([System.Runtime.CompilerServices.CallerMemberName] string name = null)
+        {
+            return ResourceManager.GetString(name);
+        }
+
+        internal static string applicationStarted => Get();
+        internal static string file => Get();
+        internal static string exit => Get();
+        internal static string edit => Get();
+        internal static string serverConnection => Get();
+        internal static string reinitialize => Get();
+        internal static string mode => Get();
+        internal static string print => Get();
+        internal static string email => Get();
+        internal static string clipboard => Get();
+        internal static string language => Get();
+        internal static string english => Get();
+        internal static string dutch => Get();
+        internal static string buttonFont => Get();
+        internal static string view => Get();
+        internal static string recentMessages => Get();
+        internal static string about => Get();
+        internal static string errorMessage => Get();
+        internal static string applicationInitialized => Get();
+        internal static string connectionUp => Get();
+        internal static string connectionDown => Get();
+        internal static string pinToClipboard => Get();
+        internal static string qrToClipboard => Get();
+        internal static string invalidClipboardContent => Get();
+        internal static string codePrintRequested => Get();
+        internal static string codeEmailRequested => Get();
+        internal static string codeClipboardRequested => Get();
+        internal static string printXSCode => Get();
+        internal static string emailXSCode => Get();
+        internal static string fetchXSCode => Get();
+        internal static string printingFailed => Get();
+        internal static string emailFailed => Get();
+        internal static string ok => Get();
+        internal static string cancel => Get();
+        internal static string close => Get();
+        internal static string refresh => Get();
+        internal static string clear => Get();
+        internal static string serverAddress => Get();
+        internal static string serverPort => Get();
+        internal static string serverSecret => Get();
+        internal static string accessCode => Get();
+        internal static string emailAddress => Get();
+        internal static string accessLevel => Get();
+        internal static string validityDuration => Get();
+        internal static string startDate => Get();
+        internal static string endDate => Get();
+        internal static string tipEmailAddress => Get();
+        internal static string tipAccessLevel => Get();
+        internal static string tipValidityDuration => Get();
+        internal static string tipStartDate => Get();
+        internal static string tipEndDate => Get();
+        internal static string version => Get();
     }
 }
