@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Drawing;
-using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -27,11 +26,12 @@ namespace Net2ExpoClient.Tests
         private static frmMain Start(int port = StandIn.PORT, bool debug = false)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            // Back to the defaults (Mono's Settings.Reset keeps the saved values).
-            foreach (SettingsProperty property in Settings.Default.Properties)
+            // A new user: no saved settings (Mono's Settings.Reset keeps them).
+            foreach (var file in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories).Where(path => path.Contains("Net2ExpoClient.Tests")))
             {
-                Settings.Default[property.Name] = Convert.ChangeType(property.DefaultValue, property.PropertyType, CultureInfo.InvariantCulture);
+                File.Delete(file);
             }
+            Settings.Default.Reload();
             Settings.Default.ServerPort = port;
             Settings.Default.ServerSecret = StandIn.SECRET;
             return Restart(debug);

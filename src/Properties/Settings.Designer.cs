@@ -11,6 +11,19 @@ namespace Net2ExpoClient.Properties
             get { return defaultInstance; }
         }
 
+        public Settings()
+        {
+            // Mono saves a value that was read but never set as empty. Setting each loaded value
+            // again before a save keeps it.
+            SettingsSaving += (sender, e) =>
+            {
+                foreach (SettingsPropertyValue value in PropertyValues)
+                {
+                    value.PropertyValue = value.PropertyValue;
+                }
+            };
+        }
+
         [UserScopedSetting, DefaultSettingValue("Calibri")]
         public string FontName { get { return (string)this["FontName"]; } set { this["FontName"] = value; } }
 
