@@ -492,6 +492,8 @@ namespace Net2ExpoClient
             Settings.Default.ParameterWidth = m_parameterFormWidth;
 
             Settings.Default.Save();
+            // Mono fails at exit on a tray icon that showed a balloon tip and is still visible.
+            notifyIcon.Visible = false;
         }
 
         private void mniPrint_Click(object sender, EventArgs e)

@@ -48,13 +48,6 @@ namespace Net2ExpoClient.Tests
             return form;
         }
 
-        /// <summary>Closes the window with its tray icon hidden first: Mono's finalizer fails on a balloon tip that is still up.</summary>
-        private static void Close(frmMain form)
-        {
-            UI.Get<NotifyIcon>(form, "notifyIcon").Visible = false;
-            form.Close();
-        }
-
         private static Button Button(frmMain form)
         {
             return UI.Get<Button>(form, "btnActionXSCode");
@@ -96,7 +89,7 @@ namespace Net2ExpoClient.Tests
             UI.Call(form, "tmrAlive_Tick", form, EventArgs.Empty);
             UI.Until(() => Messages(form).Contains("DEBUG = Alive success"));
             Assert.Contains("DEBUG = Send initialize to: https://localhost:18443/initialize", Messages(form));
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -106,7 +99,7 @@ namespace Net2ExpoClient.Tests
             UI.Until(() => form.BackColor == Color.Red);
             Assert.False(Button(form).Enabled);
             Assert.StartsWith(Lang.connectionDown + " (", Messages(form)[0]);
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -120,7 +113,7 @@ namespace Net2ExpoClient.Tests
             UI.Call(form, "tmrAlive_Tick", form, EventArgs.Empty);
             UI.Until(() => form.BackColor == SystemColors.Control);
             Assert.Contains("DEBUG = Initialize success", Messages(form));
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -136,7 +129,7 @@ namespace Net2ExpoClient.Tests
             ClickAndWait(form, Color.LightGreen);
             Assert.Matches("print code \\d{6}: access level 3, duration 1, " + DateTime.Today.ToString("yyyy-MM-dd") + " to 2031-05-04", m_standIn.Log);
             Assert.Contains(Lang.codePrintRequested, Messages(form));
-            Close(form);
+            form.Close();
 
             Settings.Default.Reload();
             Assert.Equal(450, Settings.Default.ParameterWidth);
@@ -145,7 +138,7 @@ namespace Net2ExpoClient.Tests
             AcceptParameters(dialog => width = dialog.Width);
             ClickAndWait(form, Color.LightGreen);
             Assert.Equal(450, width);
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -156,7 +149,7 @@ namespace Net2ExpoClient.Tests
             ClickAndWait(form, Color.LightGreen);
             var today = DateTime.Today.ToString("yyyy-MM-dd");
             Assert.Contains(string.Format("access level 2, duration 7, {0} to {0}", today), m_standIn.Log);
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -171,7 +164,7 @@ namespace Net2ExpoClient.Tests
             AcceptParameters(dialog => UI.Get<TextBox>(dialog, "txtEmailAddress").Text = "no address");
             ClickAndWait(form, Color.Red);
             Assert.Equal(string.Format(Lang.errorMessage, Lang.emailFailed), Messages(form)[0]);
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -189,7 +182,7 @@ namespace Net2ExpoClient.Tests
             AcceptParameters(dialog => { });
             ClickAndWait(form, Color.Red);
             Assert.False(Clipboard.ContainsText());
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -200,7 +193,7 @@ namespace Net2ExpoClient.Tests
             AcceptParameters(dialog => { });
             ClickAndWait(form, Color.LightGreen);
             Assert.True(Clipboard.ContainsImage());
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -210,13 +203,13 @@ namespace Net2ExpoClient.Tests
             Menu(form, "mniClipboard").PerformClick();
             Assert.Equal(Lang.fetchXSCode, Button(form).Text);
             Assert.False(Menu(form, "mniPrint").Checked);
-            Close(form);
+            form.Close();
 
             Settings.Default.Reload();
             form = Restart();
             Assert.True(Menu(form, "mniClipboard").Checked);
             Assert.Equal(Lang.fetchXSCode, Button(form).Text);
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -231,7 +224,7 @@ namespace Net2ExpoClient.Tests
             });
             Menu(form, "mniConnection").PerformClick();
             UI.Until(() => form.BackColor == SystemColors.Control);
-            Close(form);
+            form.Close();
 
             Settings.Default.Reload();
             Assert.Equal(StandIn.PORT, Settings.Default.ServerPort);
@@ -245,7 +238,7 @@ namespace Net2ExpoClient.Tests
             Menu(form, "mniDutch").PerformClick();
             Assert.Equal("Bestand", Menu(form, "mniFile").Text);
             Assert.Equal("Toegangscode printen", Button(form).Text);
-            Close(form);
+            form.Close();
 
             Settings.Default.Reload();
             form = Restart();
@@ -253,7 +246,7 @@ namespace Net2ExpoClient.Tests
             Assert.Equal("Recente berichten", Menu(form, "mniRecentMessages").Text);
             Menu(form, "mniEnglish").PerformClick();
             Assert.Equal("File", Menu(form, "mniFile").Text);
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -263,14 +256,14 @@ namespace Net2ExpoClient.Tests
             Button(form).Font = new Font(Button(form).Font.FontFamily, 18, FontStyle.Bold);
             UI.WhenShown<Form>(dialog => ((IButtonControl)dialog.AcceptButton).PerformClick());
             Menu(form, "mnuButtonFont").PerformClick();
-            Close(form);
+            form.Close();
 
             Settings.Default.Reload();
             Assert.Equal(18, Settings.Default.FontSize);
             Assert.Equal((int)FontStyle.Bold, Settings.Default.FontStyle);
             form = Restart();
             Assert.Equal(18, Button(form).Font.Size);
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -295,7 +288,7 @@ namespace Net2ExpoClient.Tests
             Assert.EndsWith("-> " + Lang.applicationStarted, lines[lines.Length - 1]);
             Assert.EndsWith("-> new line", refreshed.Split('\r')[0]);
             Assert.Equal("", cleared);
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -310,7 +303,7 @@ namespace Net2ExpoClient.Tests
             });
             Menu(form, "mniAbout").PerformClick();
             Assert.Equal("Version 1.0.0", version);
-            Close(form);
+            form.Close();
         }
 
         [Fact]
@@ -324,7 +317,7 @@ namespace Net2ExpoClient.Tests
             Settings.Default.Reload();
             form = Restart();
             Assert.Equal(new Rectangle(40, 50, 420, 260), form.Bounds);
-            Close(form);
+            form.Close();
         }
     }
 }
