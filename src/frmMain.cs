@@ -43,6 +43,7 @@ namespace Net2ExpoClient
         private List<NameIdItem> m_lstAccessLevels;
         private List<NameIdItem> m_lstValidityDurations;
         private bool m_periodSelection;
+        private System.Drawing.Image m_clipboardImage;
 
         public frmMain(bool isDebug)
         {
@@ -299,10 +300,14 @@ namespace Net2ExpoClient
                 else if (msg.StartsWith("QR:"))
                 {
                     // The 3-character "QR:" prefix is cut off, and the rest is read as base64
-                    // image data.
+                    // image data. Mono's clipboard serves the image itself when pasted, so the
+                    // previous one is disposed only once a new one replaces it.
                     using (var ms = new System.IO.MemoryStream(Convert.FromBase64String(msg.Substring(3))))
                     {
-                        Clipboard.SetImage(System.Drawing.Image.FromStream(ms));
+                        var image = System.Drawing.Image.FromStream(ms);
+                        Clipboard.SetImage(image);
+                        m_clipboardImage?.Dispose();
+                        m_clipboardImage = image;
                     }
                     notifyIcon.ShowBalloonTip(2000, "", Lang.qrToClipboard, ToolTipIcon.Info);
                 }
