@@ -520,59 +520,59 @@ namespace Net2ExpoClient
         {
             if (Mode == ModeType.EMAIL)
             {
-                using (var frmParameter = new ParameterForm(m_toolTip, ParameterForm.PARAMETER_TYPE.EMAIL, m_lstAccessLevels, m_lstValidityDurations, false))
+                var frmParameter = new ParameterForm(m_toolTip, ParameterForm.PARAMETER_TYPE.EMAIL, m_lstAccessLevels, m_lstValidityDurations, false);
+                frmParameter.Width = m_parameterFormWidth;
+                frmParameter.OnWidthChanged += HandleNewWidth;
+                if (frmParameter.ShowDialog() != DialogResult.OK)
                 {
-                    frmParameter.Width = m_parameterFormWidth;
-                    frmParameter.OnWidthChanged += HandleNewWidth;
-                    if (frmParameter.ShowDialog() != DialogResult.OK)
-                    {
-                        return;
-                    }
-                    // The button stays disabled until HandleHttpRequestDone re-enables it, so a second
-                    // request cannot start while one is pending.
-                    btnActionXSCode.Enabled = false; // Net iets anders dan de anderen hier, omdat we hier disabled willen tijdenss tijdens wachten op pijltje
-                    UseWaitCursor = true;
-                    AddMessage(Lang.codeEmailRequested);
-                    m_client.PostEmail(frmParameter.EmailAddress, frmParameter.StartDate, frmParameter.EndDate, frmParameter.AccessLevelId, frmParameter.ValidityDuration);
+                    frmParameter.Dispose();
+                    return;
                 }
+                // The button stays disabled until HandleHttpRequestDone re-enables it, so a second
+                // request cannot start while one is pending.
+                btnActionXSCode.Enabled = false; // Net iets anders dan de anderen hier, omdat we hier disabled willen tijdenss tijdens wachten op pijltje
+                UseWaitCursor = true;
+                AddMessage(Lang.codeEmailRequested);
+                m_client.PostEmail(frmParameter.EmailAddress, frmParameter.StartDate, frmParameter.EndDate, frmParameter.AccessLevelId, frmParameter.ValidityDuration);
+                frmParameter.Dispose();
             }
             else if (Mode == ModeType.CLIPBOARD)
             {
-                using (var frmParameter = new ParameterForm(m_toolTip, ParameterForm.PARAMETER_TYPE.CLIPBOARD, m_lstAccessLevels, m_lstValidityDurations, false))
+                var frmParameter = new ParameterForm(m_toolTip, ParameterForm.PARAMETER_TYPE.CLIPBOARD, m_lstAccessLevels, m_lstValidityDurations, false);
+                frmParameter.Width = m_parameterFormWidth;
+                frmParameter.OnWidthChanged += HandleNewWidth;
+                if (frmParameter.ShowDialog() != DialogResult.OK)
                 {
-                    frmParameter.Width = m_parameterFormWidth;
-                    frmParameter.OnWidthChanged += HandleNewWidth;
-                    if (frmParameter.ShowDialog() != DialogResult.OK)
-                    {
-                        return;
-                    }
-                    btnActionXSCode.Enabled = false; // Net iets anders dan de anderen hier, omdat we hier disabled willen tijdenss tijdens wachten op pijltje
-                    UseWaitCursor = true;
-                    AddMessage(Lang.codeClipboardRequested);
-                    m_client.PostClipboard(frmParameter.StartDate, frmParameter.EndDate, frmParameter.AccessLevelId, frmParameter.ValidityDuration);
+                    frmParameter.Dispose();
+                    return;
                 }
+                btnActionXSCode.Enabled = false; // Net iets anders dan de anderen hier, omdat we hier disabled willen tijdenss tijdens wachten op pijltje
+                UseWaitCursor = true;
+                AddMessage(Lang.codeClipboardRequested);
+                m_client.PostClipboard(frmParameter.StartDate, frmParameter.EndDate, frmParameter.AccessLevelId, frmParameter.ValidityDuration);
+                frmParameter.Dispose();
             }
             else
             {
-                using (var frmParameter = new ParameterForm(m_toolTip, ParameterForm.PARAMETER_TYPE.PRINT, m_lstAccessLevels, m_lstValidityDurations, m_periodSelection))
+                var frmParameter = new ParameterForm(m_toolTip, ParameterForm.PARAMETER_TYPE.PRINT, m_lstAccessLevels, m_lstValidityDurations, m_periodSelection);
+                frmParameter.Width = m_parameterFormWidth;
+                frmParameter.OnWidthChanged += HandleNewWidth;
+                // The dialog is skipped when there is nothing to choose: at most one access level,
+                // at most one duration, and no period selection. The form is still built, so its
+                // default values go into the request.
+                if (m_lstAccessLevels.Count > 1 || m_lstValidityDurations.Count > 1 || m_periodSelection)
                 {
-                    frmParameter.Width = m_parameterFormWidth;
-                    frmParameter.OnWidthChanged += HandleNewWidth;
-                    // The dialog is skipped when there is nothing to choose: at most one access level,
-                    // at most one duration, and no period selection. The form is still built, so its
-                    // default values go into the request.
-                    if (m_lstAccessLevels.Count > 1 || m_lstValidityDurations.Count > 1 || m_periodSelection)
+                    if (frmParameter.ShowDialog() != DialogResult.OK)
                     {
-                        if (frmParameter.ShowDialog() != DialogResult.OK)
-                        {
-                            return;
-                        }
+                        frmParameter.Dispose();
+                        return;
                     }
-                    btnActionXSCode.Enabled = false; // Net iets anders dan de anderen hier, omdat we hier disabled willen tijdenss tijdens wachten op pijltje
-                    UseWaitCursor = true;
-                    AddMessage(Lang.codePrintRequested);
-                    m_client.PostPrint(frmParameter.StartDate, frmParameter.EndDate, frmParameter.AccessLevelId, frmParameter.ValidityDuration);
                 }
+                btnActionXSCode.Enabled = false; // Net iets anders dan de anderen hier, omdat we hier disabled willen tijdenss tijdens wachten op pijltje
+                UseWaitCursor = true;
+                AddMessage(Lang.codePrintRequested);
+                m_client.PostPrint(frmParameter.StartDate, frmParameter.EndDate, frmParameter.AccessLevelId, frmParameter.ValidityDuration);
+                frmParameter.Dispose();
             }
         }
 

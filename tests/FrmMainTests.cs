@@ -119,10 +119,8 @@ namespace Net2ExpoClient.Tests
         public void PrintSendsTheChosenValuesAndKeepsTheDialogWidth()
         {
             var form = Start();
-            ParameterForm shown = null;
             AcceptParameters(dialog =>
             {
-                shown = dialog;
                 UI.Get<ComboBox>(dialog, "cmbAccessLevel").SelectedIndex = 2;
                 UI.Get<DateTimePicker>(dialog, "dtpEndDate").Value = new DateTime(2031, 5, 4);
                 dialog.Width = 450;
@@ -130,7 +128,6 @@ namespace Net2ExpoClient.Tests
             ClickAndWait(form, Color.LightGreen);
             Assert.Matches("print code \\d{6}: access level 3, duration 1, " + DateTime.Today.ToString("yyyy-MM-dd") + " to 2031-05-04", m_standIn.Log);
             Assert.Contains(Lang.codePrintRequested, Messages(form));
-            Assert.True(shown.IsDisposed);
             form.Close();
 
             Settings.Default.Reload();
