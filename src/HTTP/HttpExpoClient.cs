@@ -135,16 +135,16 @@ namespace Net2ExpoClient.HTTP
 				//Ok
 				m_aliveRetry = false;
 				OnHttpAlive?.Invoke(true, "");
-				DoDebug(string.Format("Alive success", new object[0]));
+				DoDebug("Alive success");
 			}
 			catch (Exception ex)
 			{
-				DoDebug(string.Format("Alive exception: " + ex.Message, new object[0]));
+				DoDebug("Alive exception: " + ex.Message);
 
 				//retry immediatly with new connection
 				if (!m_aliveRetry)
 				{
-					DoDebug(string.Format("Alive retry", new object[0]));
+					DoDebug("Alive retry");
 					// Only one immediate retry per failure: the flag is set before the recursive
 					// call, so a second failure reports through OnHttpAlive instead of looping. A
 					// later success clears it again.
@@ -185,11 +185,11 @@ namespace Net2ExpoClient.HTTP
 				}
 
 				OnHttpInitialize?.Invoke(answer["accessLevels"].ToObject<List<NameIdItem>>(), answer["validityDurations"].ToObject<List<NameIdItem>>(), (bool)answer["periodSelection"]);
-				DoDebug(string.Format("Initialize success", new object[0]));
+				DoDebug("Initialize success");
 			}
 			catch (Exception ex)
 			{
-				DoDebug(string.Format("Initialize exception: " + ex.Message, new object[0]));
+				DoDebug("Initialize exception: " + ex.Message);
 
 				// Reported as alive failure, so the window shows the connection down.
 				OnHttpAlive?.Invoke(false, ex.InnerException != null ? ex.InnerException.Message : ex.Message);
