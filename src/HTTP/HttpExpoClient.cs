@@ -125,11 +125,11 @@ namespace Net2ExpoClient.HTTP
 
 			try
 			{
-				using (var content = await m_client.PostAsync(uri, new StringContent("alive")))
+				using (var response = await m_client.PostAsync(uri, new StringContent("alive")))
 				{
-					DoDebug(string.Format("Status code: {0}", content.StatusCode));
+					DoDebug(string.Format("Status code: {0}", response.StatusCode));
 
-					content.EnsureSuccessStatusCode();
+					response.EnsureSuccessStatusCode();
 				}
 				
 				//Ok
@@ -176,12 +176,12 @@ namespace Net2ExpoClient.HTTP
 			try
 			{
 				JObject answer;
-				using (var content = await m_client.PostAsync(uri, JsonContent(new { version = m_version })))
+				using (var response = await m_client.PostAsync(uri, JsonContent(new { version = m_version })))
 				{
-					DoDebug(string.Format("Status code: {0}", content.StatusCode));
+					DoDebug(string.Format("Status code: {0}", response.StatusCode));
 
-					content.EnsureSuccessStatusCode();
-					answer = JObject.Parse(await content.Content.ReadAsStringAsync());
+					response.EnsureSuccessStatusCode();
+					answer = JObject.Parse(await response.Content.ReadAsStringAsync());
 				}
 
 				OnHttpInitialize?.Invoke(answer["accessLevels"].ToObject<List<NameIdItem>>(), answer["validityDurations"].ToObject<List<NameIdItem>>(), (bool)answer["periodSelection"]);
@@ -232,10 +232,10 @@ namespace Net2ExpoClient.HTTP
 			
 			try
 			{
-				using (var content = await m_client.PostAsync(uri, JsonContent(request)))
+				using (var response = await m_client.PostAsync(uri, JsonContent(request)))
 				{
-					content.EnsureSuccessStatusCode(); // OK
-					onAnswer?.Invoke(await content.Content.ReadAsStringAsync());
+					response.EnsureSuccessStatusCode(); // OK
+					onAnswer?.Invoke(await response.Content.ReadAsStringAsync());
 				}
 
 
