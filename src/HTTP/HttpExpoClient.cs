@@ -100,10 +100,10 @@ namespace Net2ExpoClient.HTTP
 		/// <param name="secret">Target server secret</param>
 		public HttpExpoClient(string address, int port,  string secret,  int timeout = 5000)
 		{
-			WebRequestHandler httpSocketsHandler = new WebRequestHandler();
-			httpSocketsHandler.ServerCertificateValidationCallback =
+			WebRequestHandler webRequestHandler = new WebRequestHandler();
+			webRequestHandler.ServerCertificateValidationCallback =
 				(sender, certificate, chain, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None;
-			m_client = new HttpClient(httpSocketsHandler);
+			m_client = new HttpClient(webRequestHandler);
 			// Default 5000 ms; a timeout surfaces as an exception in the catch blocks.
 			m_client.Timeout = TimeSpan.FromMilliseconds(timeout);
 
