@@ -269,7 +269,7 @@ namespace Net2ExpoClient
                 {
                     AddMessage(Lang.connectionUp);
                 }
-                BackColor = System.Drawing.SystemColors.Control; ;
+                BackColor = System.Drawing.SystemColors.Control;
                 btnActionXSCode.Enabled = true;
                 m_conState = ConStateType.CONNECTED;
             }
