@@ -477,7 +477,7 @@ namespace Net2ExpoClient
             }
             if (Settings.Default.ParameterWidth > 0)
             {
-                m_parameterFormWidth = (int)Settings.Default.ParameterWidth;
+                m_parameterFormWidth = Settings.Default.ParameterWidth;
             }
         }
 
