@@ -140,8 +140,7 @@ namespace Net2ExpoClient
             }
             mniLang.Checked = true;
             // Each language menu item holds its culture name in Tag.
-            var language = (string)mniLang.Tag;
-            Settings.Default.Language = language;
+            Settings.Default.Language = (string)mniLang.Tag;
             Settings.Default.Save();
             HandleLanguage();
         }
@@ -160,8 +159,7 @@ namespace Net2ExpoClient
             foreach (var item in mniLanguage.DropDownItems)
             {
                 var menuItem = (ToolStripMenuItem)item;
-                var menuLanguage = (string)menuItem.Tag;
-                if (language.Equals(menuLanguage))
+                if (language.Equals(menuItem.Tag))
                 {
                     menuItem.Checked = true;
                     foundMenu = true;
